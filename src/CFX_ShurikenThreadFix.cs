@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+
+public class CFX_ShurikenThreadFix : MonoBehaviour
+{
+	ParticleSystem[] systems;
+
+	/// <summary>
+	/// Emission is held off for one frame after enabling, then every child system restarts
+	/// together.
+	/// </summary>
+	void OnEnable()
+	{
+		systems = GetComponentsInChildren<ParticleSystem>();
+
+		foreach(ParticleSystem ps in systems)
+			ps.enableEmission = false;
+
+		StartCoroutine("WaitFrame");
+	}
+
+	IEnumerator WaitFrame()
+	{
+		yield return null; // wait one frame
+
+		foreach(ParticleSystem ps in systems){
+			ps.enableEmission = true;
+			ps.Play(true);
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace GooglePlayGames.BasicApi.Events
+{
+    public enum EventVisibility
+    {
+        /// <summary>
+        /// Values start at 1, so default(EventVisibility) names no member.
+        /// </summary>
+        Hidden = 1,
+        Revealed = 2,
+    }
+}
