@@ -12,11 +12,8 @@ public class ControllLayerOlder : MonoBehaviour
 		Collider2D[] targetsInViewRadius = Physics2D.OverlapCircleAll (new Vector2(transform.position.x, transform.position.y), 0.6f, 1<<LayerMask.NameToLayer ("Default"));
 		if(targetsInViewRadius.Length > 0){
 			foreach (Collider2D col in targetsInViewRadius) {
-				// A collider without a SpriteRenderer leaves sprite as it was, so the last
-				// renderer found is the one changed.
-				if(col.GetComponent<SpriteRenderer>()){
-					sprite =  col.GetComponent<SpriteRenderer>();
-				}
+				// Each collider's own renderer; a collider without one changes nothing.
+				sprite =  col.GetComponent<SpriteRenderer>();
 					
 				float x = transform.position.y - col.transform.position.y;
 				if(x < 0)

@@ -187,9 +187,9 @@ public float muk_X;
 		PlayerPrefs.SetInt ("CheseCount", Panir_Totall);
 
 		
-		if (PlayerPrefs.GetInt ("LevelCurrent") == PlayerPrefs.GetInt ("Level"))
+		if (PlayerPrefs.GetInt ("LevelCurrent") == PlayerPrefs.GetInt ("Level", 1))
 		{
-			int XaxeriHastat=PlayerPrefs.GetInt ("Level");
+			int XaxeriHastat=PlayerPrefs.GetInt ("Level", 1);
 			int XaxHamar_kav = XaxeriHastat+1;
 			PlayerPrefs.SetInt("Level",XaxHamar_kav);
 			

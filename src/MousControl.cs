@@ -9,6 +9,7 @@ public class MousControl : MonoBehaviour {
 	{
 		if (Tuyl_Tall_sharjvel && Uxxutyun != "M_Right") 
 		{
+			transform.eulerAngles = new Vector3(0,0,90);
 			GetComponent<Rigidbody2D>().AddForce(Vector2.right*200);
 			Tuyl_Tall_sharjvel = false;
 			Uxxutyun = "M_Right";

@@ -17,7 +17,8 @@ public class RoundController2 : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        LevelAll = PlayerPrefs.GetInt("Level");
+        // Level 1 is open from the start, before any level is won.
+        LevelAll = PlayerPrefs.GetInt("Level", 1);
         LevelCurr = PlayerPrefs.GetInt("LevelCurrent");
         // A saved current level of 16 or below (0 when the key is missing) opens the map at
         // scrollbar value 0; any higher level opens it at 1.
@@ -28,6 +29,7 @@ public class RoundController2 : MonoBehaviour {
         else {
             ScrollBarControl.GetComponent<Scrollbar>().value = 1;
         }
+        DrowScene();
     }
 	
 	// Update is called once per frame
@@ -96,7 +98,8 @@ public class RoundController2 : MonoBehaviour {
            }
            else
            {
-               // A LevelAll of 0 or below runs no iterations and leaves every level closed.
+               // A fresh game reads a LevelAll of 1, so level 1 is open; only a saved 0 or below leaves
+               // every level closed.
                for (int i = 1; i < LevelAll + 1; i++) {
                   int index = i - 1;
                   RCloses[index].SetActive(false);
