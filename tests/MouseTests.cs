@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
+using Object = UnityEngine.Object;
 using Xunit;
 
 public class MouseTests : Scene
@@ -52,5 +55,62 @@ public class MouseTests : Scene
 			Near (4 * x, 4 * y, body.velocity);
 			mouse.SendMessage ("AllowMove");
 		}
+	}
+}
+
+public class ContactTests : Scene
+{
+	[Fact]
+	public void WallsFreeOnlyThePlayer ()
+	{
+		foreach (Type wallKind in new[] { typeof (ErankyunControl), typeof (TakardPatnesh) }) {
+			GameObject mouse = Runner (typeof (MousAnimatedControl));
+			GameObject wall = Make ("Wall");
+			wall.AddComponent (wallKind);
+			mouse.SendMessage ("TurnRight");
+			Touch (wall, "OnCollisionEnter2D", Make ("Box"));
+			mouse.SendMessage ("TurnUp");
+			Assert.True (mouse.GetComponent<Animator> ().GetBool ("Run_Right"));
+			Touch (wall, "OnCollisionEnter2D", mouse);
+			Assert.False (mouse.GetComponent<Animator> ().GetBool ("Run_Right"));
+			mouse.SendMessage ("TurnUp");
+			Assert.True (mouse.GetComponent<Animator> ().GetBool ("Run_Up"));
+			Object.Destroy (mouse);
+		}
+	}
+
+	[Fact]
+	public void TrianglesTurnTheMouseByItsIncomingWay ()
+	{
+		var turns = new[] {
+			(typeof (ErankyunControlAvtomat4), "TurnDown", "Right"), (typeof (ErankyunControlAvtomat4), "TurnLeft", "Up"),
+			(typeof (ErankyunControlAvtomat3), "TurnDown", "Left"), (typeof (ErankyunControlAvtomat3), "TurnRight", "Up"),
+			(typeof (ErankyunControlAvtomat1), "TurnUp", "Right"), (typeof (ErankyunControlAvtomat1), "TurnLeft", "Down"),
+			(typeof (ErankyunControlAvtomat2), "TurnUp", "Left"), (typeof (ErankyunControlAvtomat2), "TurnRight", "Down")
+		};
+		var ways = new Dictionary<string, (float x, float y, float angle)> {
+			{ "Right", (1, 0, 90) }, { "Left", (-1, 0, 270) }, { "Up", (0, 1, 180) }, { "Down", (0, -1, 0) }
+		};
+		foreach (Type kind in new[] { typeof (MousAnimatedControl), typeof (MousControl) })
+			foreach (var (triangleKind, incoming, way) in turns) {
+				GameObject mouse = Runner (kind);
+				GameObject triangle = Make ("Triangle");
+				triangle.AddComponent (triangleKind);
+				triangle.transform.position = new Vector3 (4, 5);
+				mouse.SendMessage (incoming);
+				Touch (triangle, "OnTriggerEnter2D", mouse);
+				var (x, y, angle) = ways [way];
+				float force = kind == typeof (MousControl) ? 4 : 3;
+				Near (x * force, y * force, mouse.GetComponent<Rigidbody2D> ().velocity);
+				Near (4, 5, mouse.transform.position);
+				if (kind == typeof (MousControl))
+					Assert.Equal (angle, mouse.transform.eulerAngles.z);
+				else
+					Assert.True (mouse.GetComponent<Animator> ().GetBool ("Run_" + way));
+				mouse.SendMessage ("TurnUp");
+				mouse.SendMessage ("TurnDown");
+				Near (x * force, y * force, mouse.GetComponent<Rigidbody2D> ().velocity);
+				Object.Destroy (mouse);
+			}
 	}
 }

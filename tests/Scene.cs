@@ -60,6 +60,18 @@ public abstract class Scene
 		return game;
 	}
 
+	// A mouse as the level's prefab makes it, of either kind.
+	protected static GameObject Runner (Type kind)
+	{
+		GameObject mouse = Make ("Mouse", "Player");
+		mouse.AddComponent (kind);
+		mouse.AddComponent<Rigidbody2D> ();
+		mouse.AddComponent<BoxCollider2D> ();
+		mouse.AddComponent<Animator> ();
+		Host.Frame (0.02f);
+		return mouse;
+	}
+
 	protected static void Swipe (GameObject area, float dx, float dy)
 	{
 		Input.mousePosition = new Vector3 (400, 300);
@@ -71,7 +83,7 @@ public abstract class Scene
 	// A contact as the engine delivers it: a trigger gets the other's collider, a collision a Collision2D.
 	protected static void Touch (GameObject piece, string message, GameObject other)
 	{
-		object contact = message.Contains ("Trigger") ? (object)other.GetComponent<Collider2D> () : new Collision2D (other);
+		object contact = message.Contains ("Trigger") ? (object)(other.GetComponent<Collider2D> () ?? other.AddComponent<BoxCollider2D> ()) : new Collision2D (other);
 		piece.SendMessage (message, contact);
 	}
 
