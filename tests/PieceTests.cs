@@ -55,9 +55,9 @@ public class PieceTests : Scene
 		return back;
 	}
 
-	static bool Closed (PrujinVeradardz s)
+	static string Shown (PrujinVeradardz s)
 	{
-		return s.Pak.activeSelf && !s.Pat1.activeSelf && !s.Pat2.activeSelf && !s.Prujin.activeSelf;
+		return string.Join (",", s.transform.Cast<Transform> ().Where (t => t.gameObject.activeSelf).Select (t => t.gameObject.name));
 	}
 
 	[Fact]
@@ -66,16 +66,16 @@ public class PieceTests : Scene
 		GameControlScript game = Level ();
 		PrujinVeradardz spring = Spring ();
 		Touch (spring.gameObject, "OnTriggerExit2D", Make ("Box"));
-		Assert.False (Closed (spring));
+		Assert.Equal ("Pat1,Pat2,Prujin", Shown (spring));
 		Touch (spring.gameObject, "OnTriggerExit2D", Mouse);
-		Assert.True (Closed (spring));
+		Assert.Equal ("Pak", Shown (spring));
 		Swipe (game.SwipeControl, 100, 0);
 		Near (0, 0, Mouse.GetComponent<Rigidbody2D> ().velocity);
 		spring.SendMessage ("BachvirPrujin");
-		Assert.False (Closed (spring));
+		Assert.Equal ("Pat1,Pat2,Prujin", Shown (spring));
 		Touch (spring.gameObject, "OnTriggerExit2D", Mouse);
 		game.SendMessage ("bachelprujinner");
-		Assert.False (Closed (spring));
+		Assert.Equal ("Pat1,Pat2,Prujin", Shown (spring));
 	}
 
 	[Fact]
@@ -97,10 +97,10 @@ public class PieceTests : Scene
 		Assert.False (mouse.GetComponent<Animator> ().GetBool ("Run_Up"));
 		Host.Frame (1.9f);
 		Near (7, 7, mouse.transform.position);
-		Assert.True (Closed (spring));
+		Assert.Equal ("Pak", Shown (spring));
 		Host.Frame (0.2f);
 		Near (1, 2, mouse.transform.position);
-		Assert.False (Closed (spring));
+		Assert.Equal ("Pat1,Pat2,Prujin", Shown (spring));
 		Assert.Equal ("Dzax", Shown (takard));
 		Swipe (game.SwipeControl, 0, 100);
 		Near (0, 3, mouse.GetComponent<Rigidbody2D> ().velocity);
