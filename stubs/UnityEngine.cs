@@ -201,7 +201,6 @@ namespace UnityEngine
 
 		internal override bool Alive { get { return !destroyed && gameObject; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
 		internal virtual void Enable ()
 		{
@@ -221,7 +220,6 @@ namespace UnityEngine
 		public void SendMessage (string methodName) { gameObject.SendMessage (methodName); }
 		public void SendMessage (string methodName, object value) { gameObject.SendMessage (methodName, value); }
 		public void SendMessage (string methodName, SendMessageOptions options) { gameObject.SendMessage (methodName, options); }
-		public void SendMessage (string methodName, object value, SendMessageOptions options) { gameObject.SendMessage (methodName, value, options); }
 	}
 
 	public class Behaviour : Component
