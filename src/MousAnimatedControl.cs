@@ -123,6 +123,7 @@ private float Aragutyun = 150f;
 		float MGame_x=PlayerPrefs.GetFloat("MGame_x");
 		float MGame_y=PlayerPrefs.GetFloat("MGame_y");
 		transform.position=new Vector2(MGame_x, MGame_y);
+		GetComponent<Rigidbody2D>().velocity=Vector3.zero;
 		AllowMove();
 		Uxxutyun = string.Empty;
 	}

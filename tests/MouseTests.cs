@@ -61,6 +61,20 @@ public class MouseTests : Scene
 public class ContactTests : Scene
 {
 	[Fact]
+	public void ARestartWhileRunningLeavesEitherMouseAtRestOnItsStart ()
+	{
+		PlayerPrefs.SetFloat ("MGame_x", 1);
+		PlayerPrefs.SetFloat ("MGame_y", 2);
+		foreach (Type kind in new[] { typeof (MousAnimatedControl), typeof (MousControl) }) {
+			GameObject mouse = Runner (kind);
+			mouse.SendMessage ("TurnRight");
+			mouse.SendMessage ("TryAgen");
+			Near (1, 2, mouse.transform.position);
+			Near (0, 0, mouse.GetComponent<Rigidbody2D> ().velocity);
+		}
+	}
+
+	[Fact]
 	public void WallsFreeOnlyThePlayer ()
 	{
 		foreach (Type wallKind in new[] { typeof (ErankyunControl), typeof (TakardPatnesh) }) {
