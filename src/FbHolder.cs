@@ -18,6 +18,8 @@ public class FbHolder : MonoBehaviour
 	public GameObject ScoreEntryPanel;
 	public GameObject ScoreScrollList;
 	Dictionary<string, string> profile = null;
+	int pictureRetries = 0;
+	int nameRetries = 0;
 	private static FacebookDelegate kb;
 
 	void Awake ()
@@ -69,6 +71,7 @@ public class FbHolder : MonoBehaviour
 	void DealWithFBMenus (bool isLoggedIn)
 	{
 		if (isLoggedIn) {
+			pictureRetries = nameRetries = 0;
 			UIFBIsLoggedIn.SetActive (true);
 			UIFBNotLoggedIn.SetActive (false);
 
@@ -87,8 +90,10 @@ public class FbHolder : MonoBehaviour
 	void DealWithProfilePicture (FBResult result)
 	{
 		if (result.Error != null) {
-			// On error the same request is sent again and the avatar is left unchanged.
-			FB.API (Util.GetPictureURL ("me", 128, 128), HttpMethod.GET, DealWithProfilePicture);
+			// On error the same request is sent again, at most three times a login, and the avatar is
+			// left unchanged.
+			if (pictureRetries++ < 3)
+				FB.API (Util.GetPictureURL ("me", 128, 128), HttpMethod.GET, DealWithProfilePicture);
 			return;
 		}
 
@@ -100,7 +105,8 @@ public class FbHolder : MonoBehaviour
 	void DealWithUserName (FBResult result)
 	{
 		if (result.Error != null) {
-			FB.API ("/me?fields=id,first_name", HttpMethod.GET, DealWithUserName);
+			if (nameRetries++ < 3)
+				FB.API ("/me?fields=id,first_name", HttpMethod.GET, DealWithUserName);
 			return;
 		}
 		

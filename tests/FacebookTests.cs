@@ -55,6 +55,18 @@ public class FacebookTests : Scene
 	}
 
 	[Fact]
+	public void AnErrorReplyIsAskedForAgainAFewTimesThenLeftAlone ()
+	{
+		FbHolder fb = Panel ();
+		FBResult failed = null;
+		FB.API ("/me?fields=id,first_name", HttpMethod.GET, reply => failed = reply);
+		fb.SendMessage ("DealWithProfilePicture", failed);
+		fb.SendMessage ("DealWithUserName", failed);
+		Assert.Null (fb.UIFBAvatar.GetComponent<Image> ().sprite);
+		Assert.Null (fb.UIFBUserName.GetComponent<Text> ().text);
+	}
+
+	[Fact]
 	public void TimeStopsWhileTheSdkCoversTheGame ()
 	{
 		FbHolder fb = Panel ();
