@@ -152,6 +152,10 @@ public class FbHolder : MonoBehaviour
 
 	void ScoresCallback (FBResult result)
 	{
+		// An error reply has no scores to read; the board stays as it was.
+		if (result.Error != null) {
+			return;
+		}
 		scoresList = Util.DeserializeScores (result.Text);
 		
 		// Old rows are cleared before new ones are added, so repeating the query doesn't stack
