@@ -15,15 +15,14 @@ public class ControllLayerOlder : MonoBehaviour
 				// Each collider's own renderer; a collider without one changes nothing.
 				sprite =  col.GetComponent<SpriteRenderer>();
 					
-				float x = transform.position.y - col.transform.position.y;
-				if(x < 0)
-					x = x * -1;
-				float y = transform.position.x - col.transform.position.x;
-				if(y < 0)
-					y = y * -1;
-				// x holds the vertical gap and y the horizontal one. The larger gap decides which
-				// axis sets the order.
-				if(x > y){
+				float dy = transform.position.y - col.transform.position.y;
+				if(dy < 0)
+					dy = dy * -1;
+				float dx = transform.position.x - col.transform.position.x;
+				if(dx < 0)
+					dx = dx * -1;
+				// The larger gap decides which axis sets the order.
+				if(dy > dx){
 					if(transform.position.y < col.transform.position.y){
 						// Only orders of 0 or above are lowered and only 0 or below raised, so a
 						// sprite shifts once rather than every frame.
