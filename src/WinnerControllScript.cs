@@ -16,8 +16,6 @@ public class WinnerControllScript : MonoBehaviour {
 
     void Start () {
         int Current_level = PlayerPrefs.GetInt("LevelCurrent");
-        string HighScore = "" + Current_level;
-        int Value = PlayerPrefs.GetInt(HighScore);
         // Panirneri Arden Hashvi Khaxn Panir3 Panir2 Panir1
         CheeseWin = PlayerPrefs.GetInt("WinCheeseCount");
         // All three cheeses start shown: 1 hides Panir3 and Panir2, 2 hides only Panir3, and any
@@ -33,11 +31,10 @@ public class WinnerControllScript : MonoBehaviour {
         }
 
         // Khaxel Menu System
-        int Int_number = Current_level;
         CurrentLevel = Textik.GetComponent<Text>();
-        CurrentLevel.text = Int_number.ToString();
+        CurrentLevel.text = Current_level.ToString();
         // The next number is always current plus one, e.g. 12 shows 13.
-        int Next_number = Int_number + 1;
+        int Next_number = Current_level + 1;
         NextLevel = Next_Level_text.GetComponent<Text>();
         NextLevel.text = Next_number.ToString();
 
@@ -51,7 +48,7 @@ public class WinnerControllScript : MonoBehaviour {
     void Load_Next_level()
     {
         int Current_level = PlayerPrefs.GetInt("LevelCurrent");
-        Hajord_Game = (Current_level) + 1;
+        Hajord_Game = Current_level + 1;
         string Hajord_Game2 = "Level" + Hajord_Game;
         // Saved as current plus one even when the check below loads no scene.
         PlayerPrefs.SetInt("LevelCurrent", Hajord_Game);
