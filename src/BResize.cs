@@ -23,13 +23,11 @@ public class BResize : MonoBehaviour
 		// Width follows the screen aspect. An orthographic size of 5 on 1920x1080 gives a height
 		// of 10 and a width of 10/1080*1920 ≈ 17.78.
 		float cameraWidth = cameraHeight / Screen.height * Screen.width;
-		Vector3 temp = transform.localScale;
+		Vector3 scale = transform.localScale;
 		// The axes are scaled separately, so the image stretches to fill the view rather than
 		// keeping its proportions.
-		temp.x = cameraWidth / spriteWidth;
-		transform.localScale = temp;
-		Vector3 temp1 = transform.localScale;
-		temp1.y = cameraHeight / spriteHeight;
-		transform.localScale = temp1;
+		scale.x = cameraWidth / spriteWidth;
+		scale.y = cameraHeight / spriteHeight;
+		transform.localScale = scale;
 	}
 }
