@@ -24,10 +24,10 @@ public class RoundController2 : MonoBehaviour {
         // scrollbar value 0; any higher level opens it at 1.
         if (LevelCurr <= 16)
         {
-            ScrollBarControl.GetComponent<Scrollbar>().value = 0;
+            ScrollBarControl.value = 0;
         }
         else {
-            ScrollBarControl.GetComponent<Scrollbar>().value = 1;
+            ScrollBarControl.value = 1;
         }
         DrowScene();
     }
@@ -36,7 +36,7 @@ public class RoundController2 : MonoBehaviour {
 	void Update () {
         // Exact float comparison: only a scrollbar fully at 0 shows Sl_Left; any other value, even
         // 0.01, shows Sl_Right instead.
-        if (ScrollBarControl.GetComponent<Scrollbar>().value == 0)
+        if (ScrollBarControl.value == 0)
         {
             // The activeSelf checks keep SetActive from being called every frame when nothing
             // changes.
