@@ -209,7 +209,7 @@ public float muk_X;
 
 		}
 		
-		if (PlayerPrefs.GetInt ("LevelCurrent")==32)
+		if (PlayerPrefs.GetInt ("LevelCurrent")==Round1)
 			
 		{Application.LoadLevel("Qartez");}
 		
