@@ -17,7 +17,7 @@ public class MouseTests : Scene
 		var ways = new[] { (300f, 40f, "Run_Right", 1f, 0f), (-300f, 100f, "Run_Left", -1f, 0f), (30f, 200f, "Run_Up", 0f, 1f), (-10f, -90f, "Run_Down", 0f, -1f) };
 		foreach (var (dx, dy, flag, x, y) in ways) {
 			mouse.SendMessage ("AllowMove");
-			body.velocity = Vector2.up * 0;
+			body.velocity = Vector3.zero;
 			Swipe (game.SwipeControl, dx, dy);
 			Near (150 * 0.02f * x, 150 * 0.02f * y, body.velocity);
 			Assert.True (mouse.GetComponent<Animator> ().GetBool (flag));
@@ -49,7 +49,7 @@ public class MouseTests : Scene
 		Rigidbody2D body = mouse.AddComponent<Rigidbody2D> ();
 		var ways = new[] { ("TurnDown", 0f, 0f, -1f), ("TurnRight", 90f, 1f, 0f), ("TurnUp", 180f, 0f, 1f), ("TurnLeft", 270f, -1f, 0f) };
 		foreach (var (turn, angle, x, y) in ways) {
-			body.velocity = Vector2.up * 0;
+			body.velocity = Vector3.zero;
 			mouse.SendMessage (turn);
 			Assert.Equal (angle, mouse.transform.eulerAngles.z);
 			Near (4 * x, 4 * y, body.velocity);
