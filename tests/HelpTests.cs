@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -14,11 +13,6 @@ public class HelpTests : Scene
 	static string[] Objects (int level, int count)
 	{
 		return Enumerable.Range (1, count).Select (i => "ObjectHelp" + level + "_" + i).ToArray ();
-	}
-
-	static Type Game (string name)
-	{
-		return typeof (GameControlScript).Assembly.GetType (name);
 	}
 
 	[Fact]

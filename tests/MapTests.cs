@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,7 +10,7 @@ public class MapTests : Scene
 	{
 		GameObject music = Make ("Music", "MenuMusik");
 		for (int n = 1; n <= 32; n++) {
-			Make ("Button").AddComponent (Type.GetType ("clikStart" + n + ", Assembly-CSharp")).SendMessage ("OnMouseDown");
+			Make ("Button").AddComponent (Game ("clikStart" + n)).SendMessage ("OnMouseDown");
 			Assert.False (music);
 			Assert.Equal (n, PlayerPrefs.GetInt ("LevelCurrent"));
 			Assert.Equal ("Level" + n, Loaded);

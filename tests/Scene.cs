@@ -30,6 +30,12 @@ public abstract class Scene
 		return Make (typeof (T).Name, tag).AddComponent<T> ();
 	}
 
+	// A script of the game by its class name.
+	protected static Type Game (string name)
+	{
+		return typeof (GameControlScript).Assembly.GetType (name);
+	}
+
 	protected static string Loaded { get { return Application.loadedLevelName; } }
 
 	protected static GameObject Mouse { get { return GameObject.FindWithTag ("Player"); } }
